@@ -1,4 +1,4 @@
-#:project ../002_FFImageLoadingFormsDroid
+#:project ../FFImageLoading.Forms.Droid
 using SkiaSharp;
 
 var helper = new FFImageLoading.Forms.Droid.BitmapResizingHelper();
