@@ -1,7 +1,6 @@
 namespace FFImageLoading.Forms.Droid
 {
 	using System.IO;
-    using FFImageLoading.Forms;
 	using FFImageLoading.Platform;
 	using SkiaSharp;
 
