@@ -5,7 +5,7 @@ namespace FFImageLoading.Forms.Droid
 	using SkiaSharp;
 
 	/// <summary>
-	/// Android implementation of IBitmapResizingHelper; both methods pass the stream straight to
+	/// Android implementation of IBitmapResizingHelper; the resize methods pass the stream straight to
 	/// CachedImageRenderer and return its result unchanged.
 	/// </summary>
 	public class BitmapResizingHelper : IBitmapResizingHelper
